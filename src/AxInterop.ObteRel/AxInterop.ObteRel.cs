@@ -547,12 +547,12 @@ namespace AxObteRel {
         }
         
         [System.Runtime.InteropServices.DispIdAttribute(3)]
-        public virtual void OnMeasurementFinished(int measurementType, ref uint numFloats) {
+        public virtual void OnMeasurementFinished(int measurementType, uint numFloats) {
             parent.RaiseOnOnMeasurementFinished(parent, new _DK3DVSAXEvents_OnMeasurementFinishedEvent(measurementType, numFloats));
         }
         
         [System.Runtime.InteropServices.DispIdAttribute(4)]
-        public virtual void OnHeartbeatConnectionLost(string sHost, ref ushort nPort, ref ushort nFailedHeartBeats) {
+        public virtual void OnHeartbeatConnectionLost(string sHost, ushort nPort, ushort nFailedHeartBeats) {
             parent.RaiseOnOnHeartbeatConnectionLost(parent, new _DK3DVSAXEvents_OnHeartbeatConnectionLostEvent(sHost, nPort, nFailedHeartBeats));
         }
         
