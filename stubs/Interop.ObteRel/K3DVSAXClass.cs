@@ -75,6 +75,12 @@ namespace ObteRel {
             return 0;
         }
 
+        private void Deselect(Predicate<string> match) {
+            if (Selection.RemoveAll(match) > 0) {
+                SelectionChanged();
+            }
+        }
+
         private int Keep<T>(out T field, T value) {
             field = value;
             return 0;
@@ -114,7 +120,7 @@ namespace ObteRel {
 
         public int NewScene() {
             Scene.Clear();
-            Selection.Clear();
+            Deselect(id => true);
             return 0;
         }
 
@@ -180,9 +186,7 @@ namespace ObteRel {
             return WithNode(sNodeId, n => {
                 Scene.Where(c => c.Parent == n.Id).ToList().ForEach(c => DeleteNode(c.Id));
                 Scene.Remove(n);
-                if (Selection.Remove(n.Id)) {
-                    SelectionChanged();
-                }
+                Deselect(id => id == n.Id);
             });
         }
 
