@@ -92,7 +92,7 @@ namespace AxObteRel {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetMeasurementResult", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = ((float)(this.ocx.GetMeasurementResult(index)));
+            float retVal = this.ocx.GetMeasurementResult(index);
             return retVal;
         }
         
